@@ -36,9 +36,9 @@ namespace ELDERIO.BLL
         /// <summary>
         /// 保存后台设置
         /// </summary>
-        public ELDERIO.Model.WebSet saveConifg(ELDERIO.Model.WebSet mode,string configFilePath)
+        public ELDERIO.Model.WebSet saveConifg(ELDERIO.Model.WebSet model,string configFilePath)
         {
-            return dal.saveConifg(mode,configFilePath);
+            return dal.saveConifg(model,configFilePath);
         }
 
     }

@@ -21,13 +21,13 @@ namespace ELDERIO.DAL
         /// <summary>
         /// 保存后台设置
         /// </summary>
-        public ELDERIO.Model.WebSet saveConifg(ELDERIO.Model.WebSet mode, string configFilePath)
+        public ELDERIO.Model.WebSet saveConifg(ELDERIO.Model.WebSet model, string configFilePath)
         {
             using (FileStream fs = File.Create(configFilePath))
             {
-                serializer.Serialize(fs, mode);
+                serializer.Serialize(fs, model);
             }
-            return mode;
+            return model;
         }
     }
 }
