@@ -24,10 +24,10 @@ namespace ELDERIO.BLL
 
             if (deModel == null)
             {
-                CacheDependency lastcache = new CacheDependency(urlFilePath);
+                CacheDependency fileDependency = new CacheDependency(urlFilePath);
                 // The entry is dropped when the file changes or after 30 idle minutes. Add keeps
                 // any existing entry.
-                HttpContext.Current.Cache.Add("Cache_Siteurl", dal.loadConfig(urlFilePath), lastcache, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(0, 30, 0), CacheItemPriority.Normal, null);
+                HttpContext.Current.Cache.Add("Cache_Siteurl", dal.loadConfig(urlFilePath), fileDependency, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(0, 30, 0), CacheItemPriority.Normal, null);
                 deModel = HttpContext.Current.Cache["Cache_Siteurl"] as Hashtable;
             }
             return deModel;

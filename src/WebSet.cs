@@ -23,10 +23,10 @@ namespace ELDERIO.BLL
 
             if (deModel == null)
             {
-                CacheDependency lastcache = new CacheDependency(configFilePath);
+                CacheDependency fileDependency = new CacheDependency(configFilePath);
                 // Evicted when the file changes or after 30 minutes without a read. Add does not
                 // replace an entry another request stored first.
-                HttpContext.Current.Cache.Add("Cache_Webset", dal.loadConfig(configFilePath), lastcache, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(0, 30, 0), CacheItemPriority.Normal, null);
+                HttpContext.Current.Cache.Add("Cache_Webset", dal.loadConfig(configFilePath), fileDependency, System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(0, 30, 0), CacheItemPriority.Normal, null);
                 // Reading back returns whichever entry won a concurrent load.
                 deModel = HttpContext.Current.Cache["Cache_Webset"] as ELDERIO.Model.WebSet;
             }
